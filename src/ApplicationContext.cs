@@ -8,7 +8,7 @@ namespace Ralvelix.Auto.Contract
     /// Central entry point: opens and looks up connections, resolves registered instances, and
     /// creates WCF clients.
     /// </summary>
-    public interface IApplicationContext
+    public partial interface IApplicationContext
     {
         /// <summary>
         /// Opens one connection by name; OpenAllConnectionContext opens every configured

@@ -8,7 +8,7 @@ namespace Ralvelix.Auto.Contract
     /// Resolves implementation types and named connection contexts; CommonContexts forwards its
     /// static calls here.
     /// </summary>
-    public interface IApplicationContext
+    public partial interface IApplicationContext
     {
         /// <summary>
         /// Get the Class Name by type
@@ -19,19 +19,6 @@ namespace Ralvelix.Auto.Contract
         /// Get the specifi Class Name by type and Keyword 
         /// </summary>
         string GetImplementClassBy(Type type,string key);
-
-        object ResoloveInstance(Type type);
-
-        /// <summary>
-        /// Get the connection context by name
-        /// </summary>
-        IConnectionContext GetContext(string name);
-
-        T ResolveInstance<T>();
-
-        IList<T> ResolveInstanceList<T>();
-
-        T ResolveInstanceByKey<T>(string key);
 
     }
 }

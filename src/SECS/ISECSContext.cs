@@ -1,5 +1,3 @@
-using Ralvelix.Auto.Contract.Secs4Net;
-
 namespace Ralvelix.Auto.Contract.SECS
 {
     /// <summary>

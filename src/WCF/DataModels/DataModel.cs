@@ -36,7 +36,7 @@ namespace Ralvelix.Auto.Contract.WCF.DataModels
     }
 
     [DataContract]
-    public class WCFCallModel
+    public class WCFInvokeModel
     {
         [DataMember]
         public string InterfaceName { get; set; }
@@ -51,7 +51,7 @@ namespace Ralvelix.Auto.Contract.WCF.DataModels
         /// DataContractSerializer does not run this constructor, so after deserialization Args and
         /// GenericArgs are null unless the sender included them.
         /// </summary>
-        public WCFCallModel()
+        public WCFInvokeModel()
         {
             Args = new List<WCFArgModel>();
             GenericArgs = new List<WCFTypeModel>();
