@@ -92,8 +92,7 @@ namespace Ralvelix.Auto.Contract.Configuration
         public string Timeout { get; set; }
 
         /// <summary>
-        /// Field has no parameterless constructor, so XmlSerializer cannot build Field entries from
-        /// this list.
+        /// Each &lt;FieldName&gt; item holds a Field's Name and NickName elements.
         /// </summary>
         [XmlArrayItem("FieldName")]
         public List<Field> FieldNameList { get; set; }
@@ -104,6 +103,11 @@ namespace Ralvelix.Auto.Contract.Configuration
     /// </summary>
     public class Field
     {
+        /// <summary>
+        /// Needed by XmlSerializer to build the FieldName entries of a subject.
+        /// </summary>
+        public Field() { }
+
         /// <summary>
         /// NickName is only set for a non-empty value; otherwise it stays null rather than becoming
         /// an empty string.
