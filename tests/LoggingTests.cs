@@ -7,9 +7,14 @@ namespace Ralvelix.Auto.Contract.Tests
 {
     public class LoggingTests
     {
+        private static string LogPath(string rootDir, string name)
+        {
+            return Path.Combine(AppContext.BaseDirectory, "logs", rootDir, name + ".log");
+        }
+
         private static string ReadLog(string rootDir, string name)
         {
-            string path = Path.Combine(AppContext.BaseDirectory, "logs", rootDir, name + ".log");
+            string path = LogPath(rootDir, name);
             using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             using (var reader = new StreamReader(stream))
                 return reader.ReadToEnd();
@@ -18,6 +23,7 @@ namespace Ralvelix.Auto.Contract.Tests
         [Fact]
         public void InfoAndErrorLinesLandInTheConnectionsLogFile()
         {
+            File.Delete(LogPath("Connections", "LogJobInfo"));
             Logger log = LogFactory.GetLogger("LogJobInfo");
             log.Info("Open", "PLC1", null, 5);
             log.Error(LogFactory.NullException, "no block", null);
@@ -25,6 +31,20 @@ namespace Ralvelix.Auto.Contract.Tests
             string text = ReadLog("Connections", "LogJobInfo");
             Assert.Contains("INFO  [Open]\n-[PLC1]-[5]", text);
             Assert.Contains("ERROR [E00003]:Object is null.-[no block]", text);
+        }
+
+        [Fact]
+        public void DebugAndExceptionLinesLandUnderTheGivenRoot()
+        {
+            File.Delete(LogPath("Equipment", "LogJobDebug"));
+            Logger log = LogFactory.GetLogger("Equipment", "LogJobDebug");
+            log.Debug("Scan", "B1");
+            log.Error("Send", new InvalidOperationException("link broken"), "S1F1");
+
+            string text = ReadLog("Equipment", "LogJobDebug");
+            Assert.Contains("[Scan]\n-[B1]", text);
+            Assert.Contains("ERROR [Send]\n-[S1F1]", text);
+            Assert.Contains("System.InvalidOperationException: link broken", text);
         }
     }
 }
