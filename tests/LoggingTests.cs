@@ -12,6 +12,12 @@ namespace Ralvelix.Auto.Contract.Tests
             return Path.Combine(AppContext.BaseDirectory, "logs", rootDir, name + ".log");
         }
 
+        private static void DeleteLog(string rootDir, string name)
+        {
+            if (File.Exists(LogPath(rootDir, name)))
+                File.Delete(LogPath(rootDir, name));
+        }
+
         private static string ReadLog(string rootDir, string name)
         {
             string path = LogPath(rootDir, name);
@@ -23,7 +29,7 @@ namespace Ralvelix.Auto.Contract.Tests
         [Fact]
         public void InfoAndErrorLinesLandInTheConnectionsLogFile()
         {
-            File.Delete(LogPath("Connections", "LogJobInfo"));
+            DeleteLog("Connections", "LogJobInfo");
             Logger log = LogFactory.GetLogger("LogJobInfo");
             log.Info("Open", "PLC1", null, 5);
             log.Error(LogFactory.NullException, "no block", null);
@@ -36,7 +42,7 @@ namespace Ralvelix.Auto.Contract.Tests
         [Fact]
         public void DebugAndExceptionLinesLandUnderTheGivenRoot()
         {
-            File.Delete(LogPath("Equipment", "LogJobDebug"));
+            DeleteLog("Equipment", "LogJobDebug");
             Logger log = LogFactory.GetLogger("Equipment", "LogJobDebug");
             log.Debug("Scan", "B1");
             log.Error("Send", new InvalidOperationException("link broken"), "S1F1");
