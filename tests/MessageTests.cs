@@ -6,6 +6,14 @@ namespace Ralvelix.Auto.Contract.Tests
 {
     public class MessageTests
     {
+        private static void AssertAnswered(TimeoutManager manager, MessageObject primary, MessageObject secondary)
+        {
+            Assert.Same(secondary, primary.MsgTransaction.Secondary);
+            Assert.Same(primary.MsgTransaction, secondary.MsgTransaction);
+            Assert.True(primary.Expired);
+            Assert.Null(manager.GetMessage(primary.MessageID));
+        }
+
         [Fact]
         public void CloneIsASeparateObjectSharingTheTransaction()
         {
@@ -36,10 +44,7 @@ namespace Ralvelix.Auto.Contract.Tests
             manager.RcvdMessageHandler(secondary, false);
 
             Assert.Same(primary, primary.MsgTransaction.Primary);
-            Assert.Same(secondary, primary.MsgTransaction.Secondary);
-            Assert.Same(primary.MsgTransaction, secondary.MsgTransaction);
-            Assert.True(primary.Expired);
-            Assert.Null(manager.GetMessage(primary.MessageID));
+            AssertAnswered(manager, primary, secondary);
         }
 
         [Fact]
@@ -56,10 +61,8 @@ namespace Ralvelix.Auto.Contract.Tests
             MessageObject reply = new MessageObject { MessageID = request.MessageID, WaitReply = true };
             manager.SendMessageHandler(reply);
 
-            Assert.Same(reply, request.MsgTransaction.Secondary);
-            Assert.Same(request.MsgTransaction, reply.MsgTransaction);
+            AssertAnswered(manager, request, reply);
             Assert.False(reply.WaitReply);
-            Assert.Null(manager.GetMessage(request.MessageID));
         }
 
         [Fact]
