@@ -40,15 +40,17 @@ namespace Ralvelix.Auto.Contract.Tests
         }
 
         [Fact]
-        public void DebugAndExceptionLinesLandUnderTheGivenRoot()
+        public void DebugStaysOutOfTheInfoLogAndExceptionLinesLandUnderTheGivenRoot()
         {
             DeleteLog("Equipment", "LogJobDebug");
             Logger log = LogFactory.GetLogger("Equipment", "LogJobDebug");
             log.Debug("Scan", "B1");
             log.Error("Send", new InvalidOperationException("link broken"), "S1F1");
+            // The name is known to log4net now, but not cached under it alone.
+            Assert.NotNull(LogFactory.GetLogger("LogJobDebug"));
 
             string text = ReadLog("Equipment", "LogJobDebug");
-            Assert.Contains("[Scan]\n-[B1]", text);
+            Assert.DoesNotContain("[Scan]", text);
             Assert.Contains("ERROR [Send]\n-[S1F1]", text);
             Assert.Contains("System.InvalidOperationException: link broken", text);
         }

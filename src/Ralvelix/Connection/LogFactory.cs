@@ -122,17 +122,18 @@ namespace Ralvelix.Connection
         {
             lock (syncObjc)
             {
-                // A Logger is built, or rebuilt over a stale cache entry, only when LogManager has
-                // nothing under this name; otherwise the cached wrapper is returned.
-                if (LogManager.Exists(logName) == null)
+                // A Logger is built, or rebuilt over a stale cache entry, when LogManager has
+                // nothing under this name or the cache lacks it; otherwise the cached wrapper is
+                // returned.
+                if (LogManager.Exists(logName) == null || !Logs.ContainsKey(logName))
                 {
                     if (Logs.ContainsKey(logName))
                         Logs[logName] = new Logger(logName);
                     else
                         Logs.Add(logName, new Logger(logName));
                 }
+                return Logs[logName];
             }
-            return Logs[logName];
         }
         /// <summary>
         /// 动态维护日志配置文件
@@ -146,15 +147,15 @@ namespace Ralvelix.Connection
             string logger = rootdir + logName;
             lock (syncObjc)
             {
-                if (LogManager.Exists(logger) == null)
+                if (LogManager.Exists(logger) == null || !Logs.ContainsKey(logger))
                 {
                     if (Logs.ContainsKey(logger))
                         Logs[logger] = new Logger(rootdir, logName);
                     else
                         Logs.Add(logger, new Logger(rootdir, logName));
                 }
+                return Logs[logger];
             }
-            return Logs[logger];
         }
         #endregion
         #endregion

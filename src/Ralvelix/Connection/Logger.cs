@@ -64,7 +64,7 @@ namespace Ralvelix.Connection
 
         public void Debug(string tag, params object[] args)
         {
-            this.logger.Error(string.Format("[{0}]\n{1}", tag, Params2String(args)));
+            this.logger.Debug(string.Format("[{0}]\n{1}", tag, Params2String(args)));
         }
 
         public void Error(ErrorLog logCate, string description, Exception ex)
