@@ -90,6 +90,7 @@ namespace Ralvelix.Connection
                 {
                     // A Secondary must reuse its Primary's MessageID; with an empty one
                     // PrepareMessage gives it a new Guid, and it matches nothing.
+                    lock (syncObj)
                     if (WaitReplyMessages.ContainsKey(msg.MessageID))
                     {
                         var reqMsg = WaitReplyMessages[msg.MessageID];
@@ -136,6 +137,7 @@ namespace Ralvelix.Connection
                 }
                 else
                 {
+                    lock (syncObj)
                     if (!string.IsNullOrEmpty(msg.MessageID) && (WaitReplyMessages.ContainsKey(msg.MessageID)))
                     {//查看是否存在Request message
                         var reqMsg = WaitReplyMessages[msg.MessageID];
@@ -187,8 +189,8 @@ namespace Ralvelix.Connection
                                         {
                                             WaitReplyMessages.Remove(key);//一旦存在反馈会先删除记录
                                             // The handler runs on the sweep thread while syncObj
-                                            // is held, so a slow handler also holds up Add in both
-                                            // message handlers.
+                                            // is held, so a slow handler also holds up both
+                                            // message handlers and GetMessage.
                                             if (TimeoutHandler != null)
                                                 TimeoutHandler(msg);
                                         }
@@ -212,6 +214,7 @@ namespace Ralvelix.Connection
         /// </summary>
         public MessageObject GetMessage(string msgID)
         {
+            lock (syncObj)
             if (WaitReplyMessages.ContainsKey(msgID))
             {
                 //为了防止系统async调用TimeOutHandler时出现获取不到对应Message的情况
