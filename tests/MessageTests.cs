@@ -1,3 +1,4 @@
+using System;
 using System.Threading;
 using Ralvelix.Connection;
 using Xunit;
@@ -51,11 +52,11 @@ namespace Ralvelix.Auto.Contract.Tests
         public void ReceivedPrimaryIsBoundByTheSentReply()
         {
             TimeoutManager manager = new TimeoutManager(30);
-            MessageObject request = new MessageObject { WaitReply = true };
-            manager.PrepareMessage(request);
+            MessageObject request = new MessageObject { MessageID = "R1", WaitReply = true };
             manager.RcvdMessageHandler(request, false);
 
             Assert.True(request.IsPrimary);
+            Assert.True(request.Deadline > DateTime.Now.AddSeconds(20));
             Assert.Same(request, manager.GetMessage(request.MessageID));
 
             MessageObject reply = new MessageObject { MessageID = request.MessageID, WaitReply = true };

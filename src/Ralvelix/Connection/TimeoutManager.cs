@@ -129,6 +129,7 @@ namespace Ralvelix.Connection
                     // An empty MessageID is not queued, since no reply could match it.
                     if (msg.WaitReply && !string.IsNullOrEmpty(msg.MessageID))
                     {   //JMS WaitReply一级入队缓冲,Secondary消息需要用到,在一定时间以后会超时清空Message
+                        msg.Deadline = DateTime.Now.AddMilliseconds(TimeOutInMSec);
                         lock (syncObj)
                         {
                             WaitReplyMessages.Add(msg.MessageID, msg);//不需要反馈的Message为了提高处理速度,不进入队列管理集合
