@@ -92,7 +92,7 @@ namespace Ralvelix.Connection
         /// <summary>
         /// Log Display
         /// </summary>
-        public static readonly string CreateInstanceError = "Dynamic Create Instance OK";
+        public static readonly string CreateInstanceError = "Dynamic Create Instance Error";
         public static readonly string CreateInstanceSuccess ="Dynamic Create Instance OK";
         public static readonly string InitSuccess = "Inition Context Success";
         public static readonly string OpenSuccess = "Open Connection Success";
