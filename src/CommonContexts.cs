@@ -46,8 +46,7 @@ namespace Ralvelix.Auto.Contract
         /// </summary>
         public static IConnectionContext GetContext(string name)
         {
-            IConnectionContext context=ApplicationContext.GetContext(name);
-            return context;
+            return ApplicationContext.GetContext(name);
         }
         #endregion
 

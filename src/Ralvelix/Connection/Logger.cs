@@ -30,8 +30,7 @@ namespace Ralvelix.Connection
             logName = name;
             // When a logger with this name already exists it is reused as is, and rootDir has no
             // effect.
-            ILog logger = LogManager.Exists(name);
-            if (logger != null)
+            if (LogManager.Exists(name) != null)
             {
                 this.logger = LogManager.GetLogger(name);
                 return;

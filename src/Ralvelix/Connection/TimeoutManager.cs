@@ -225,7 +225,7 @@ namespace Ralvelix.Connection
                     if (msg.Expired)
                         return null;
                     else
-                        return msg as MessageObject;
+                        return msg;
                 }
                 catch { return null; }
             }
