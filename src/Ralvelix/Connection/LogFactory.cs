@@ -144,17 +144,17 @@ namespace Ralvelix.Connection
         {
             // The cache key joins rootdir and logName with no separator, e.g. "Connections" and
             // "JMS" give "ConnectionsJMS", while the Logger itself registers under logName alone.
-            string logger = rootdir + logName;
+            string key = rootdir + logName;
             lock (syncObjc)
             {
-                if (LogManager.Exists(logger) == null || !Logs.ContainsKey(logger))
+                if (LogManager.Exists(key) == null || !Logs.ContainsKey(key))
                 {
-                    if (Logs.ContainsKey(logger))
-                        Logs[logger] = new Logger(rootdir, logName);
+                    if (Logs.ContainsKey(key))
+                        Logs[key] = new Logger(rootdir, logName);
                     else
-                        Logs.Add(logger, new Logger(rootdir, logName));
+                        Logs.Add(key, new Logger(rootdir, logName));
                 }
-                return Logs[logger];
+                return Logs[key];
             }
         }
         #endregion
